@@ -4,7 +4,6 @@
  * and prints the page again after each, until the input ends.
  */
 using System;
-using System.Collections;
 using System.Globalization;
 using System.Linq;
 using Xamarin.Forms;
